@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Materias_Escolar
+{
+    public class FrmElectivasLibres : Form
+    {
+        public FrmElectivasLibres(Objetos.MateriaPaneles materia)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Materias_Escolar
+{
+    public class FrmEquivalencias : Form
+    {
+        public FrmEquivalencias(Objetos.MateriaPaneles materia)
+        {
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Materias_Escolar
+{
+    public class FrmReporteMaterias : Form
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace Materias_Escolar
+{
+    public class FrmRequisitos : Form
+    {
+        public FrmRequisitos(Objetos.MateriaPaneles materia)
+        {
+        }
+    }
+}
