@@ -382,8 +382,8 @@ namespace Materias_Escolar
             cboModular.SelectedValue = Convert.ToInt32(dPlan.Modular).ToString();
             textNumPacialPlan.Text = dPlan.Examenes.Paciales.ToString();
             textNumExPLan.Text = dPlan.Examenes.Finales.ToString();
-            checkBoxImparticionA.Checked = dPlan.PonderacionAnual;
-            checkPonderacionA.Checked = dPlan.ImparticionAnual;
+            checkBoxImparticionA.Checked = dPlan.ImparticionAnual;
+            checkPonderacionA.Checked = dPlan.PonderacionAnual;
             AccionDatosplan(Modulos.FORMULARIO.DESHABILITAR);
         }
 
