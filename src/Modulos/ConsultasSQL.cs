@@ -83,16 +83,17 @@ namespace Materias_Escolar.Modulos
                             }
                         }
 
-                        // The reader is closed when this block ends, so callers should rely only
-                        // on whether the result is null (rows existed) or not, as the "Registrado"
-                        // lookups do.
+                        // The rows are copied into a DataTable before the reader closes, so the
+                        // BindingSource keeps working after this method returns.
                         using (var reader = comando.ExecuteReader(CommandBehavior.SingleResult))
                         {
                             // The null assignment is the "no rows" signal; the lookups that return
                             // -1/0/1 read it as 0 (not registered) versus 1 (registered).
                             if (reader.HasRows)
                             {
-                                bindingSource = new BindingSource { DataSource = reader };
+                                DataTable tabla = new DataTable();
+                                tabla.Load(reader);
+                                bindingSource = new BindingSource { DataSource = tabla };
                             }
                             else
                             {
