@@ -213,7 +213,7 @@ namespace Materias_Escolar.Modulos
         {
             // If the catalogue's DataSource is not a DataTable, an empty table is used, leaving
             // only the placeholder.
-            DataTable DT = ConsultasSQL.CargaCatalogo(NombreCatalogo).DataSource as DataTable ?? new DataTable();
+            DataTable DT = ConsultasSQL.CargaCatalogo(NombreCatalogo)?.DataSource as DataTable ?? new DataTable();
             List<Opcion> listaOpciones = GenerarListadoOpciones(DT, nombreValor, nombreMostrar);
             AsignarOpciones(combobox, listaOpciones);
         }
