@@ -197,3 +197,17 @@ CREATE OR REPLACE PROCEDURE Busca_Materia_Con_Laboratorio(IN clave_materia INT, 
     FROM MateriasDetalleLaboratorio L
     INNER JOIN Materias M ON M.Clave_materia = L.clave_laboratorio
     WHERE L.clave_materia = clave_materia AND L.clave_carrera = carrera AND L.clave_plan_estudios = plan;
+
+-- FrmEquivalencias
+
+-- FrmRequisitos
+
+-- FrmLaboratorios
+
+-- FrmPonderacion
+
+-- FrmElectivasCom
+
+-- FrmElectivasLibres
+
+-- FrmReporteMaterias

@@ -12,7 +12,8 @@ namespace Materias_Escolar.Tests
     // Base de datos de las pruebas (tests/ejecutar.sh la crea vacía) y manejo de los formularios
     static class Apoyo
     {
-        public const string Cadena = "Server=localhost;Port=3307;Database=Escolar_Pruebas;User ID=escolar;Password=escolar";
+        public static readonly string Cadena = "Server=localhost;Port=3307;User ID=escolar;Password=escolar;Database="
+                                               + (Environment.GetEnvironmentVariable("ESCOLAR_PRUEBAS") ?? "Escolar_Pruebas");
 
         public static void Ejecutar(string sql, params object[] valores)
         {
