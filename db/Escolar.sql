@@ -199,6 +199,46 @@ CREATE OR REPLACE PROCEDURE Busca_Materia_Con_Laboratorio(IN clave_materia INT, 
     WHERE L.clave_materia = clave_materia AND L.clave_carrera = carrera AND L.clave_plan_estudios = plan;
 
 -- FrmEquivalencias
+-- Materias de planes anteriores (clave_materia_revalidada) equivalentes a una materia en su carrera y plan
+CREATE TABLE IF NOT EXISTS MateriasRevalidaciones (
+    clave_materia INT NOT NULL,
+    clave_carrera VARCHAR(10) NOT NULL,
+    clave_plan_estudios INT NOT NULL,
+    clave_materia_revalidada INT NOT NULL,
+    incluyente BOOLEAN NOT NULL DEFAULT 0,
+    PRIMARY KEY (clave_materia, clave_carrera, clave_plan_estudios, clave_materia_revalidada)
+);
+
+CREATE OR REPLACE PROCEDURE Busca_Materia_Equivalencias(IN Clavemateria INT, IN ClaveCarrera VARCHAR(10), IN ClavePlanEstudios INT)
+    SELECT R.clave_materia_revalidada, M.nombre AS NombreMateria, R.incluyente
+    FROM MateriasRevalidaciones R
+    LEFT JOIN Materias M ON M.Clave_materia = R.clave_materia_revalidada
+    WHERE R.clave_materia = Clavemateria AND R.clave_carrera = ClaveCarrera AND R.clave_plan_estudios = ClavePlanEstudios
+    ORDER BY R.clave_materia_revalidada;
+
+CREATE OR REPLACE PROCEDURE Listado_planes_carrera_añosAnteriores(IN Carrera VARCHAR(10), IN ClavePlan INT)
+    SELECT P.clave_plan_estudios FROM PlanesEstudios P
+    WHERE P.clave_carrera = Carrera AND P.clave_plan_estudios < ClavePlan
+    ORDER BY P.clave_plan_estudios DESC;
+
+CREATE OR REPLACE PROCEDURE Busca_Materias_x_Plan(IN Carrera VARCHAR(10), IN ClavePlan INT)
+    SELECT DISTINCT MP.Clave_materia AS clave_materia, M.nombre
+    FROM MateriasxPlanEstudio MP
+    INNER JOIN Materias M ON M.Clave_materia = MP.Clave_materia
+    WHERE MP.Clave_carrera = Carrera AND MP.Clave_plan_estudios = ClavePlan
+    ORDER BY M.nombre;
+
+CREATE OR REPLACE PROCEDURE Busca_Materia_Equivalencia_Registrada(IN Clavemateria INT, IN ClaveCarrera VARCHAR(10),
+    IN ClavePlanEstudios INT, IN ClaveMateriaEquivale INT)
+    SELECT R.clave_materia_revalidada
+    FROM MateriasRevalidaciones R
+    WHERE R.clave_materia = Clavemateria AND R.clave_carrera = ClaveCarrera AND R.clave_plan_estudios = ClavePlanEstudios
+      AND R.clave_materia_revalidada = ClaveMateriaEquivale;
+
+CREATE OR REPLACE PROCEDURE Inserta_Materia_Equivalencia(IN ClaveMateria INT, IN ClaveCarrera VARCHAR(10), IN ClaveMatEquivale INT,
+    IN ClavePlanEstudios INT, IN incluyente BOOLEAN)
+    INSERT INTO MateriasRevalidaciones (clave_materia, clave_carrera, clave_plan_estudios, clave_materia_revalidada, incluyente)
+    VALUES (ClaveMateria, ClaveCarrera, ClavePlanEstudios, ClaveMatEquivale, incluyente);
 
 -- FrmRequisitos
 
