@@ -201,6 +201,44 @@ CREATE OR REPLACE PROCEDURE Busca_Materia_Con_Laboratorio(IN clave_materia INT, 
 -- FrmEquivalencias
 
 -- FrmRequisitos
+-- Materias requisito de una materia en su carrera y plan
+CREATE TABLE IF NOT EXISTS MateriasIncompatibles (
+    clave_materia INT NOT NULL,
+    clave_carrera VARCHAR(10) NOT NULL,
+    clave_plan_estudios INT NOT NULL,
+    clave_materia_requisito INT NOT NULL,
+    estatus VARCHAR(20),
+    PRIMARY KEY (clave_materia, clave_carrera, clave_plan_estudios, clave_materia_requisito)
+);
+
+CREATE OR REPLACE PROCEDURE Busca_Materias_Requisito(IN ClaveMateria INT, IN ClaveCarrera VARCHAR(10), IN ClavePlan INT)
+    SELECT R.clave_materia_requisito, M.nombre
+    FROM MateriasIncompatibles R
+    INNER JOIN Materias M ON M.Clave_materia = R.clave_materia_requisito
+    WHERE R.clave_materia = ClaveMateria AND R.clave_carrera = ClaveCarrera AND R.clave_plan_estudios = ClavePlan
+    ORDER BY R.clave_materia_requisito;
+
+-- Materias de niveles anteriores del mismo plan
+CREATE OR REPLACE PROCEDURE Busca_Materias_Para_Requisito(IN ClaveMateria INT, IN ClaveCarrera VARCHAR(10), IN ClavePlan INT,
+    IN NivelMateria SMALLINT)
+    SELECT DISTINCT MP.Clave_materia AS clave_materia, M.nombre
+    FROM MateriasxPlanEstudio MP
+    INNER JOIN Materias M ON M.Clave_materia = MP.Clave_materia
+    WHERE MP.Clave_carrera = ClaveCarrera AND MP.Clave_plan_estudios = ClavePlan AND MP.nivel < NivelMateria
+      AND MP.Clave_materia <> ClaveMateria
+    ORDER BY M.nombre;
+
+CREATE OR REPLACE PROCEDURE Busca_Materia_Requisito_Registrada(IN ClaveMateria INT, IN ClaveCarrera VARCHAR(10), IN ClavePlan INT,
+    IN ClaveMatRequisito INT)
+    SELECT R.clave_materia_requisito
+    FROM MateriasIncompatibles R
+    WHERE R.clave_materia = ClaveMateria AND R.clave_carrera = ClaveCarrera AND R.clave_plan_estudios = ClavePlan
+      AND R.clave_materia_requisito = ClaveMatRequisito;
+
+CREATE OR REPLACE PROCEDURE Inserta_Materia_Requisito(IN ClaveMateria INT, IN ClaveCarrera VARCHAR(10), IN ClaveMatRequisito INT,
+    IN ClavePlanEstudios INT, IN estatus VARCHAR(20))
+    INSERT INTO MateriasIncompatibles (clave_materia, clave_carrera, clave_plan_estudios, clave_materia_requisito, estatus)
+    VALUES (ClaveMateria, ClaveCarrera, ClavePlanEstudios, ClaveMatRequisito, estatus);
 
 -- FrmLaboratorios
 
