@@ -203,6 +203,27 @@ CREATE OR REPLACE PROCEDURE Busca_Materia_Con_Laboratorio(IN clave_materia INT, 
 -- FrmRequisitos
 
 -- FrmLaboratorios
+-- Laboratorios libres: materias de la carrera y plan que no son ellas mismas de teoría con laboratorio (tipo 9)
+-- ni están vinculadas ya como laboratorio en esa carrera y plan
+CREATE OR REPLACE PROCEDURE Listado_Laboratorios_Libres(IN Carrera VARCHAR(10), IN ClavePlan INT)
+    SELECT DISTINCT MP.Clave_materia AS clave_materia, M.nombre
+    FROM MateriasxPlanEstudio MP
+    INNER JOIN Materias M ON M.Clave_materia = MP.Clave_materia
+    WHERE MP.Clave_carrera = Carrera AND MP.Clave_plan_estudios = ClavePlan AND MP.clave_tipo <> 9
+      AND NOT EXISTS (SELECT 1 FROM MateriasDetalleLaboratorio L
+                      WHERE L.clave_laboratorio = MP.Clave_materia AND L.clave_carrera = MP.Clave_carrera
+                        AND L.clave_plan_estudios = MP.Clave_plan_estudios)
+    ORDER BY M.nombre;
+
+CREATE OR REPLACE PROCEDURE BuscarLaboratorioRegistrado(IN clave_materia INT, IN carrera VARCHAR(10), IN plan INT, IN claveLaboratorio INT)
+    SELECT L.clave_laboratorio
+    FROM MateriasDetalleLaboratorio L
+    WHERE L.clave_materia = clave_materia AND L.clave_carrera = carrera AND L.clave_plan_estudios = plan
+      AND L.clave_laboratorio = claveLaboratorio;
+
+CREATE OR REPLACE PROCEDURE Inserta_MateriaConLaboratorio(IN clave_materia INT, IN clave_mat_laboratorio INT, IN clave_carrera VARCHAR(10), IN plan INT)
+    INSERT INTO MateriasDetalleLaboratorio (clave_materia, clave_laboratorio, clave_carrera, clave_plan_estudios)
+    VALUES (clave_materia, clave_mat_laboratorio, clave_carrera, plan);
 
 -- FrmPonderacion
 
