@@ -74,16 +74,22 @@ namespace Materias_Escolar
             Modulos.ManejoInterfaz.LlenarCombobox(cboLaboratorios, "clave_materia", "nombre",
                                                   Modulos.ConsultasSQL.BuscaLaboratorios(materia.Carrera.Clave, materia.Plan));
 
-            claveLaboratorioSeleccionado = -1;
-            btnEliminar.Enabled = false;
+            // Queda seleccionada la primera fila, como la muestra la tabla
+            SeleccionarLaboratorio(0);
             return correcto;
+        }
+
+        private void SeleccionarLaboratorio(int fila)
+        {
+            claveLaboratorioSeleccionado = (fila < dgvLaboratorios.Rows.Count)
+                ? Convert.ToInt32(dgvLaboratorios.Rows[fila].Cells["clave_laboratorio"].Value) : -1;
+            btnEliminar.Enabled = claveLaboratorioSeleccionado != -1;
         }
 
         private void DgvLaboratorios_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0) return;
-            claveLaboratorioSeleccionado = Convert.ToInt32(dgvLaboratorios.Rows[e.RowIndex].Cells["clave_laboratorio"].Value);
-            btnEliminar.Enabled = true;
+            SeleccionarLaboratorio(e.RowIndex);
         }
 
         private void BtnAgregar_Click(object sender, EventArgs e)
@@ -335,14 +341,27 @@ namespace Materias_Escolar
             dgvLaboratorios.AllowUserToDeleteRows = false;
             dgvLaboratorios.AllowUserToResizeRows = false;
             estiloAlterno.ForeColor = SystemColors.HotTrack;
+            estiloAlterno.SelectionBackColor = SystemColors.GradientInactiveCaption;
+            estiloAlterno.SelectionForeColor = SystemColors.HotTrack;
             dgvLaboratorios.AlternatingRowsDefaultCellStyle = estiloAlterno;
             dgvLaboratorios.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             dgvLaboratorios.BackgroundColor = SystemColors.InactiveBorder;
+            estiloEncabezados.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            estiloEncabezados.BackColor = SystemColors.Control;
             estiloEncabezados.Font = new Font("Microsoft Sans Serif", 10F);
+            estiloEncabezados.ForeColor = SystemColors.WindowText;
+            estiloEncabezados.SelectionBackColor = SystemColors.Highlight;
+            estiloEncabezados.SelectionForeColor = SystemColors.HighlightText;
+            estiloEncabezados.WrapMode = DataGridViewTriState.True;
             dgvLaboratorios.ColumnHeadersDefaultCellStyle = estiloEncabezados;
             dgvLaboratorios.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            estiloCeldas.Alignment = DataGridViewContentAlignment.MiddleLeft;
             estiloCeldas.BackColor = SystemColors.Window;
             estiloCeldas.Font = new Font("Microsoft Sans Serif", 10F);
+            estiloCeldas.ForeColor = SystemColors.ControlText;
+            estiloCeldas.SelectionBackColor = SystemColors.Highlight;
+            estiloCeldas.SelectionForeColor = SystemColors.HighlightText;
+            estiloCeldas.WrapMode = DataGridViewTriState.False;
             dgvLaboratorios.DefaultCellStyle = estiloCeldas;
             dgvLaboratorios.Dock = DockStyle.Fill;
             dgvLaboratorios.MultiSelect = false;

@@ -92,10 +92,10 @@ namespace Materias_Escolar.Tests
                 EnFormulario<FrmLaboratorios>(frm, "btnAgregaLab", f =>
                 {
                     var eliminar = Control<Button>(f, "btnEliminar");
-                    Assert.False(eliminar.Enabled);
                     ClicFila(Control<DataGridView>(f, "dgvLaboratorios"), 0);
                     Assert.Equal(new[] { "LABORATORIO ELIMINADO" }, Mensajes(eliminar.PerformClick));
                     Assert.Empty(Control<DataGridView>(f, "dgvLaboratorios").Rows);
+                    Assert.False(eliminar.Enabled);
                     Assert.Equal(2, Control<ComboBox>(f, "cboLaboratorios").Items.Count);
                 });
                 Assert.Equal(0L, Vinculos(1221, 1222, 2023));
