@@ -205,6 +205,48 @@ CREATE OR REPLACE PROCEDURE Busca_Materia_Con_Laboratorio(IN clave_materia INT, 
 -- FrmLaboratorios
 
 -- FrmPonderacion
+-- Tipos de evaluación ordinaria de la institución y sus porcentajes
+CREATE TABLE IF NOT EXISTS TiposEvaluacionOrdinario (
+    clave INT PRIMARY KEY,
+    descripcion VARCHAR(100) NOT NULL,
+    porcentajeOrdinario DECIMAL(5,2) NOT NULL DEFAULT 0,
+    porcentajeParciales DECIMAL(5,2) NOT NULL DEFAULT 0,
+    porcentajeLaboratorio DECIMAL(5,2) NOT NULL DEFAULT 0,
+    porcentajeTrabajo DECIMAL(5,2) NOT NULL DEFAULT 0,
+    porcentajeProyecto DECIMAL(5,2) NOT NULL DEFAULT 0
+);
+-- Un tipo de evaluación por materia en su carrera y plan
+CREATE TABLE IF NOT EXISTS MateriasDetalleEvaluacionOrdinario (
+    clave_materia INT NOT NULL,
+    clave_carrera VARCHAR(10) NOT NULL,
+    clave_plan_estudios INT NOT NULL,
+    clave_evaluacion_ordinario INT NOT NULL,
+    PRIMARY KEY (clave_materia, clave_carrera, clave_plan_estudios)
+);
+CREATE TABLE IF NOT EXISTS MateriasPonderaciones (
+    clave_materia INT NOT NULL,
+    clave_carrera VARCHAR(10) NOT NULL,
+    clave_plan_estudios INT NOT NULL,
+    numero_parcial INT NOT NULL,
+    ponderacion DOUBLE NOT NULL,
+    automatica BOOLEAN NOT NULL,
+    PRIMARY KEY (clave_materia, clave_carrera, clave_plan_estudios, numero_parcial)
+);
+CREATE OR REPLACE PROCEDURE ObtenerTiposEvaluacionOrdinario(IN claveEvaluacion INT)
+    SELECT T.clave, T.descripcion, T.porcentajeOrdinario, T.porcentajeParciales, T.porcentajeLaboratorio,
+           T.porcentajeTrabajo, T.porcentajeProyecto
+    FROM TiposEvaluacionOrdinario T
+    WHERE claveEvaluacion IS NULL OR T.clave = claveEvaluacion
+    ORDER BY T.descripcion;
+CREATE OR REPLACE PROCEDURE InsertarMateriasDetalleEvaluacionOrdinario(IN claveMateria INT, IN claveEvaluacion INT,
+    IN carrera VARCHAR(10), IN plan INT)
+    INSERT INTO MateriasDetalleEvaluacionOrdinario (clave_materia, clave_carrera, clave_plan_estudios, clave_evaluacion_ordinario)
+    VALUES (claveMateria, carrera, plan, claveEvaluacion)
+    ON DUPLICATE KEY UPDATE clave_evaluacion_ordinario = claveEvaluacion;
+CREATE OR REPLACE PROCEDURE Inserta_Ponderacion(IN clave_materia INT, IN numero_parcial INT, IN ponderacion DOUBLE,
+    IN automatica BOOLEAN, IN clave_carrera VARCHAR(10), IN clave_plan_estudios INT)
+    INSERT INTO MateriasPonderaciones (clave_materia, clave_carrera, clave_plan_estudios, numero_parcial, ponderacion, automatica)
+    VALUES (clave_materia, clave_carrera, clave_plan_estudios, numero_parcial, ponderacion, automatica);
 
 -- FrmElectivasCom
 
