@@ -17,17 +17,16 @@ namespace Materias_Escolar.Modulos
             DataRowView drv = (DataRowView)BSPonderacion.Current;
             DataRow fila = drv.Row;
 
-            // Percentages are read as Int32 with -1 meaning null, whereas GenerarTiposEvaluacion
-            // reads the same columns as double with 0 meaning null. A fractional value such as
-            // 12.5 is rounded by ChangeType here, to 12 under banker's rounding.
+            // Percentages are read as double with -1 meaning null, whereas GenerarTiposEvaluacion
+            // reads the same columns with 0 meaning null.
             TipoEvaluacionOrdinario tpo = new TipoEvaluacionOrdinario(
                 ValidarContenido(fila, "clave",                     Convert.ToInt32(-1)),
                 ValidarContenido(fila, "descripcion",               ""),
-                ValidarContenido(fila, "porcentajeOrdinario",       Convert.ToInt32(-1)),
-                ValidarContenido(fila, "porcentajeParciales",       Convert.ToInt32(-1)),
-                ValidarContenido(fila, "porcentajeLaboratorio",     Convert.ToInt32(-1)),
-                ValidarContenido(fila, "porcentajeTrabajo",         Convert.ToInt32(-1)),
-                ValidarContenido(fila, "porcentajeProyecto",        Convert.ToInt32(-1)));
+                ValidarContenido(fila, "porcentajeOrdinario",       Convert.ToDouble(-1)),
+                ValidarContenido(fila, "porcentajeParciales",       Convert.ToDouble(-1)),
+                ValidarContenido(fila, "porcentajeLaboratorio",     Convert.ToDouble(-1)),
+                ValidarContenido(fila, "porcentajeTrabajo",         Convert.ToDouble(-1)),
+                ValidarContenido(fila, "porcentajeProyecto",        Convert.ToDouble(-1)));
 
             return tpo;
         }
