@@ -207,6 +207,39 @@ CREATE OR REPLACE PROCEDURE Busca_Materia_Con_Laboratorio(IN clave_materia INT, 
 -- FrmPonderacion
 
 -- FrmElectivasCom
+-- Opciones de una electiva complementaria o de profundización, por carrera, plan y área de especialización
+CREATE TABLE IF NOT EXISTS materiasElectivasxOpcion (
+    clave_materia_electiva INT NOT NULL,
+    clave_materia_opcion INT NOT NULL,
+    clave_carrera VARCHAR(10) NOT NULL,
+    clave_plan_estudios INT NOT NULL,
+    clave_area_especializacion INT NOT NULL,
+    opcion_activa BOOLEAN NOT NULL DEFAULT 1,
+    PRIMARY KEY (clave_materia_electiva, clave_materia_opcion, clave_carrera, clave_plan_estudios, clave_area_especializacion)
+);
+
+-- Materias que pueden ser opción: las de tipo ELECTIVA COMPLEMENTARIA OPCION (5) en la carrera y el plan
+CREATE OR REPLACE PROCEDURE Listado_Opciones_Electivas(IN carrera VARCHAR(10), IN plan INT)
+    SELECT DISTINCT MP.Clave_materia AS clave_materia, M.nombre
+    FROM MateriasxPlanEstudio MP
+    INNER JOIN Materias M ON M.Clave_materia = MP.Clave_materia
+    WHERE MP.Clave_carrera = carrera AND MP.Clave_plan_estudios = plan AND MP.clave_tipo = 5
+    ORDER BY M.nombre;
+
+CREATE OR REPLACE PROCEDURE BuscaOpcionesElectivasRegistradas(IN claveMateria INT, IN carrera VARCHAR(10), IN plan INT,
+    IN AreaEspecializacion INT)
+    SELECT O.clave_materia_opcion, M.nombre, O.opcion_activa
+    FROM materiasElectivasxOpcion O
+    INNER JOIN Materias M ON M.Clave_materia = O.clave_materia_opcion
+    WHERE O.clave_materia_electiva = claveMateria AND O.clave_carrera = carrera AND O.clave_plan_estudios = plan
+      AND O.clave_area_especializacion = AreaEspecializacion
+    ORDER BY M.nombre;
+
+CREATE OR REPLACE PROCEDURE InsertarMateriasElectivasxOpcion(IN claveMateria INT, IN claveOpcion INT, IN activa BOOLEAN,
+    IN carrera VARCHAR(10), IN plan INT, IN AreaEspecializacion INT)
+    INSERT INTO materiasElectivasxOpcion (clave_materia_electiva, clave_materia_opcion, clave_carrera, clave_plan_estudios,
+                                          clave_area_especializacion, opcion_activa)
+    VALUES (claveMateria, claveOpcion, carrera, plan, AreaEspecializacion, activa);
 
 -- FrmElectivasLibres
 
