@@ -209,5 +209,19 @@ CREATE OR REPLACE PROCEDURE Busca_Materia_Con_Laboratorio(IN clave_materia INT, 
 -- FrmElectivasCom
 
 -- FrmElectivasLibres
+-- Materias que el alumno puede cursar como una electiva libre de su carrera y plan (cada opción una vez)
+CREATE TABLE IF NOT EXISTS MateriasDetalleElectivaLibre (
+    clave_materia_electivalibre INT NOT NULL,
+    clave_materia_opcion INT NOT NULL,
+    clave_carrera VARCHAR(10) NOT NULL,
+    clave_plan_estudios INT NOT NULL,
+    PRIMARY KEY (clave_materia_electivalibre, clave_materia_opcion, clave_carrera, clave_plan_estudios)
+);
+CREATE OR REPLACE PROCEDURE OpcionesDisponiblesParaElectivaLibre(IN materiaElectiva INT, IN carrera VARCHAR(10), IN plan INT)
+    SELECT EL.clave_materia_opcion, M.nombre
+    FROM MateriasDetalleElectivaLibre EL
+    LEFT JOIN Materias M ON M.Clave_materia = EL.clave_materia_opcion
+    WHERE EL.clave_materia_electivalibre = materiaElectiva AND EL.clave_carrera = carrera AND EL.clave_plan_estudios = plan
+    ORDER BY EL.clave_materia_opcion;
 
 -- FrmReporteMaterias
