@@ -309,9 +309,10 @@ namespace Materias_Escolar
             // tlpPlanVigente
             // 
             tlpPlanVigente.AutoSize = true;
-            tlpPlanVigente.ColumnCount = 2;
+            tlpPlanVigente.ColumnCount = 3;
             tlpPlanVigente.ColumnStyles.Add(new ColumnStyle());
             tlpPlanVigente.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 200F));
+            tlpPlanVigente.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             tlpPlanVigente.Controls.Add(lblPlanVigente, 0, 0);
             tlpPlanVigente.Controls.Add(cboPlanesVigentes, 1, 0);
             tlpPlanVigente.Dock = DockStyle.Fill;
