@@ -211,3 +211,59 @@ CREATE OR REPLACE PROCEDURE Busca_Materia_Con_Laboratorio(IN clave_materia INT, 
 -- FrmElectivasLibres
 
 -- FrmReporteMaterias
+-- Requisitos y equivalencias por plan (las mismas columnas que nombra ConsultasSQL)
+CREATE TABLE IF NOT EXISTS MateriasIncompatibles (
+    clave_materia INT NOT NULL,
+    clave_carrera VARCHAR(10) NOT NULL,
+    clave_plan_estudios INT NOT NULL,
+    clave_materia_requisito INT NOT NULL,
+    estatus VARCHAR(20),
+    PRIMARY KEY (clave_materia, clave_carrera, clave_plan_estudios, clave_materia_requisito)
+);
+CREATE TABLE IF NOT EXISTS MateriasRevalidaciones (
+    clave_materia INT NOT NULL,
+    clave_carrera VARCHAR(10) NOT NULL,
+    clave_materia_revalidada INT NOT NULL,
+    clave_plan_estudios INT NOT NULL,
+    incluyente BOOLEAN,
+    PRIMARY KEY (clave_materia, clave_carrera, clave_plan_estudios, clave_materia_revalidada)
+);
+
+-- Datos de la institución que encabezan los reportes
+CREATE TABLE IF NOT EXISTS DatosFacultad (
+    clave_facultad INT PRIMARY KEY,
+    nombre_institucion VARCHAR(200) NOT NULL,
+    nombre_facultad VARCHAR(200) NOT NULL,
+    domicilio VARCHAR(250)
+);
+CREATE OR REPLACE PROCEDURE Consulta_Datos_Facultad()
+    SELECT F.nombre_institucion, F.nombre_facultad, F.domicilio FROM DatosFacultad F ORDER BY F.clave_facultad;
+
+-- Reportes por carrera y plan; orden: 0 por clave, 1 por nombre (otro valor: por clave)
+CREATE OR REPLACE PROCEDURE Listado_Materias(IN ClaveCarrera VARCHAR(10), IN ClavePlan INT, IN orden INT)
+    SELECT MP.Clave_materia AS clave_materia, M.nombre, MP.nivel, MP.creditos, TM.nombre AS NombreTipoMateria,
+           AE.nombre AS NombreAreaEspecializacion
+    FROM MateriasxPlanEstudio MP
+    INNER JOIN Materias M ON M.Clave_materia = MP.Clave_materia
+    LEFT JOIN TiposMateria TM ON TM.clave_tipo = MP.clave_tipo
+    LEFT JOIN AreasEspecializacion AE ON AE.clave_area_especializacion = MP.clave_area_especializacion
+    WHERE MP.Clave_carrera = ClaveCarrera AND MP.Clave_plan_estudios = ClavePlan
+    ORDER BY CASE WHEN orden = 1 THEN M.nombre END, MP.Clave_materia, MP.clave_area_especializacion;
+
+CREATE OR REPLACE PROCEDURE Busca_Materias_Requisito_x_plan(IN ClaveCarrera VARCHAR(10), IN ClavePlan INT, IN orden INT)
+    SELECT I.clave_materia, M.nombre, I.clave_materia_requisito, R.nombre AS NombreRequisito, I.estatus
+    FROM MateriasIncompatibles I
+    LEFT JOIN Materias M ON M.Clave_materia = I.clave_materia
+    LEFT JOIN Materias R ON R.Clave_materia = I.clave_materia_requisito
+    WHERE I.clave_carrera = ClaveCarrera AND I.clave_plan_estudios = ClavePlan
+    ORDER BY CASE WHEN orden = 1 THEN M.nombre END, I.clave_materia,
+             CASE WHEN orden = 1 THEN R.nombre END, I.clave_materia_requisito;
+
+CREATE OR REPLACE PROCEDURE Busca_Materia_Equivalencias_x_plan(IN ClaveCarrera VARCHAR(10), IN ClavePlan INT, IN orden INT)
+    SELECT E.clave_materia, M.nombre, E.clave_materia_revalidada, Q.nombre AS NombreEquivalente, E.incluyente
+    FROM MateriasRevalidaciones E
+    LEFT JOIN Materias M ON M.Clave_materia = E.clave_materia
+    LEFT JOIN Materias Q ON Q.Clave_materia = E.clave_materia_revalidada
+    WHERE E.clave_carrera = ClaveCarrera AND E.clave_plan_estudios = ClavePlan
+    ORDER BY CASE WHEN orden = 1 THEN M.nombre END, E.clave_materia,
+             CASE WHEN orden = 1 THEN Q.nombre END, E.clave_materia_revalidada;
