@@ -399,24 +399,6 @@ CREATE OR REPLACE PROCEDURE OpcionesDisponiblesParaElectivaLibre(IN materiaElect
     ORDER BY EL.clave_materia_opcion;
 
 -- FrmReporteMaterias
--- Requisitos y equivalencias por plan (las mismas columnas que nombra ConsultasSQL)
-CREATE TABLE IF NOT EXISTS MateriasIncompatibles (
-    clave_materia INT NOT NULL,
-    clave_carrera VARCHAR(10) NOT NULL,
-    clave_plan_estudios INT NOT NULL,
-    clave_materia_requisito INT NOT NULL,
-    estatus VARCHAR(20),
-    PRIMARY KEY (clave_materia, clave_carrera, clave_plan_estudios, clave_materia_requisito)
-);
-CREATE TABLE IF NOT EXISTS MateriasRevalidaciones (
-    clave_materia INT NOT NULL,
-    clave_carrera VARCHAR(10) NOT NULL,
-    clave_materia_revalidada INT NOT NULL,
-    clave_plan_estudios INT NOT NULL,
-    incluyente BOOLEAN,
-    PRIMARY KEY (clave_materia, clave_carrera, clave_plan_estudios, clave_materia_revalidada)
-);
-
 -- Datos de la institución que encabezan los reportes
 CREATE TABLE IF NOT EXISTS DatosFacultad (
     clave_facultad INT PRIMARY KEY,
