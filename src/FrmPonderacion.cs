@@ -296,8 +296,8 @@ namespace Materias_Escolar
             // 
             tlpDatos.AutoSize = true;
             tlpDatos.ColumnCount = 3;
-            tlpDatos.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
-            tlpDatos.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 30F));
+            tlpDatos.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40F));
+            tlpDatos.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40F));
             tlpDatos.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 20F));
             tlpDatos.Controls.Add(lblMateria, 0, 0);
             tlpDatos.Controls.Add(lblCarrera, 1, 0);
