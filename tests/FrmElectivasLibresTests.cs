@@ -38,6 +38,7 @@ namespace Materias_Escolar.Tests
         public void AgregarDosOpcionesDelPlanVigenteYEliminarUna()
         {
             Datos(1501, 1502, 1503, 2020);
+            Ejecutar("INSERT INTO MateriasDetalleElectivaLibre VALUES (1501, 1502, 'ELI', 2020)");
             using (var frm = AbrirMaterias())
             {
                 Buscar(frm, "1501");
@@ -74,6 +75,8 @@ namespace Materias_Escolar.Tests
                 });
                 Assert.Equal(1503, Valor(@"SELECT clave_materia_opcion FROM MateriasDetalleElectivaLibre
                                            WHERE clave_materia_electivalibre = 1501 AND clave_carrera = 'ELI' AND clave_plan_estudios = 2010"));
+                Assert.Equal(1502, Valor(@"SELECT clave_materia_opcion FROM MateriasDetalleElectivaLibre
+                                           WHERE clave_materia_electivalibre = 1501 AND clave_carrera = 'ELI' AND clave_plan_estudios = 2020"));
             }
         }
 

@@ -1123,7 +1123,7 @@ namespace Materias_Escolar.Modulos
                                  WHERE clave_materia_electivalibre =@claveMateria
                                  AND clave_materia_opcion=@claveOpcion
                                  AND clave_carrera=@carrera
-                                 AND clave_plan_estudios>=@plan";
+                                 AND clave_plan_estudios=@plan";
 
 			var parametros = new Dictionary<string, object>
 			{
