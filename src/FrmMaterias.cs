@@ -637,6 +637,8 @@ namespace Materias_Escolar
         private void BtnModificar_Click(object sender, EventArgs e)
         {
             AccionDatosMateria(Modulos.FORMULARIO.HABILITAR);
+            // La clave identifica la materia que se actualiza, así que no se edita
+            txtClaveMateria.Enabled = false;
             accion = Modulos.ACCION.ACTUALIZAR;
             ManejoBotones(true, false);
         }

@@ -109,6 +109,7 @@ namespace Materias_Escolar.Tests
             {
                 Buscar(frm, "301");
                 Control<Button>(frm, "btnModificar").PerformClick();
+                Assert.False(Control<TextBox>(frm, "txtClaveMateria").Enabled);
                 Control<TextBox>(frm, "txtNombreMateria").Text = "Física II";
                 Control<TextBox>(frm, "txtHorasSemana").Text = "6";
                 Control<ComboBox>(frm, "cboMateriaComun").SelectedValue = "1";
