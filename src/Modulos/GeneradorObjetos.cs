@@ -17,16 +17,15 @@ namespace Materias_Escolar.Modulos
             DataRowView drv = (DataRowView)BSPonderacion.Current;
             DataRow fila = drv.Row;
 
-            // Percentages are read as double with -1 meaning null, whereas GenerarTiposEvaluacion
-            // reads the same columns with 0 meaning null.
+            // Percentages are read as double with 0 meaning null, as GenerarTiposEvaluacion does.
             TipoEvaluacionOrdinario tpo = new TipoEvaluacionOrdinario(
                 ValidarContenido(fila, "clave",                     Convert.ToInt32(-1)),
                 ValidarContenido(fila, "descripcion",               ""),
-                ValidarContenido(fila, "porcentajeOrdinario",       Convert.ToDouble(-1)),
-                ValidarContenido(fila, "porcentajeParciales",       Convert.ToDouble(-1)),
-                ValidarContenido(fila, "porcentajeLaboratorio",     Convert.ToDouble(-1)),
-                ValidarContenido(fila, "porcentajeTrabajo",         Convert.ToDouble(-1)),
-                ValidarContenido(fila, "porcentajeProyecto",        Convert.ToDouble(-1)));
+                ValidarContenido(fila, "porcentajeOrdinario",       Convert.ToDouble(0)),
+                ValidarContenido(fila, "porcentajeParciales",       Convert.ToDouble(0)),
+                ValidarContenido(fila, "porcentajeLaboratorio",     Convert.ToDouble(0)),
+                ValidarContenido(fila, "porcentajeTrabajo",         Convert.ToDouble(0)),
+                ValidarContenido(fila, "porcentajeProyecto",        Convert.ToDouble(0)));
 
             return tpo;
         }
