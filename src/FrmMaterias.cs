@@ -823,8 +823,8 @@ namespace Materias_Escolar
         private void btnReportes_Click(object sender, EventArgs e)
         {
             // The report dialog does not depend on the selected subject.
-            FrmReporteMaterias reportes = new FrmReporteMaterias();
-            reportes.ShowDialog();
+            using (FrmReporteMaterias reportes = new FrmReporteMaterias())
+                reportes.ShowDialog();
         }
 
         // Botones que envían a formularios correspondientes
@@ -877,9 +877,9 @@ namespace Materias_Escolar
             Objetos.MateriaPaneles mp = GeneraMateriaPaneles();
             // The type constraint only requires a Form. T must also have a public constructor that
             // takes a single MateriaPaneles, or CreateInstance throws at run time.
-            Form form = (Form)Activator.CreateInstance(typeof(T), new object[] { mp });
-            // The form is modal. The subject is not reloaded when it closes.
-            form.ShowDialog();
+            // The form is modal and disposed when it closes. The subject is not reloaded.
+            using (Form form = (Form)Activator.CreateInstance(typeof(T), new object[] { mp }))
+                form.ShowDialog();
         }
 
         private bool CamposRequeridosLlenos()
