@@ -433,7 +433,6 @@ namespace Materias_Escolar.Modulos
         /// </summary>
         public static bool BuscaMateriasEquivalentes(ref BindingSource BS, int clave, string carrera, int plan)
         {
-            bool correcto = false;
             var parametros = new Dictionary<string, object>
             {
                 { "Clavemateria", clave },
@@ -441,8 +440,7 @@ namespace Materias_Escolar.Modulos
                 { "ClavePlanEstudios", plan }
             };
 
-            correcto = EjecutarProcedimientoDT(ref BS, true, "Busca_Materia_Equivalencias", parametros);
-            return correcto;
+            return EjecutarProcedimientoDT(ref BS, true, "Busca_Materia_Equivalencias", parametros);
         }
 
 		public static BindingSource BuscaMateriasxPlan(string carrera, int planEstudio)
@@ -461,15 +459,13 @@ namespace Materias_Escolar.Modulos
 
 		public static bool PlanesAnteriores(ref BindingSource BS, string carrera, int planEstudio)
 		{
-			bool correcto = false;
 			var parametros = new Dictionary<string, object>
 			{
 				{ "@Carrera", carrera },
 				{ "@ClavePlan", planEstudio }
 			};
 
-			correcto = EjecutarProcedimientoDT(ref BS, true, "Listado_planes_carrera_añosAnteriores", parametros);
-			return correcto;
+			return EjecutarProcedimientoDT(ref BS, true, "Listado_planes_carrera_añosAnteriores", parametros);
 		}
 
 		/// <summary>
@@ -478,7 +474,6 @@ namespace Materias_Escolar.Modulos
 		/// </summary>
 		public static int BuscarEquivalenciaMateria(int ClaveMateria, int ClaveMatEquivalente, string ClaveCarrera, int ClavePlan)
         {
-            bool correcto = false;
             BindingSource BS = new BindingSource();
 			var parametros = new Dictionary<string, object>
             {
@@ -488,9 +483,7 @@ namespace Materias_Escolar.Modulos
                 { "@ClaveMateriaEquivale", ClaveMatEquivalente }
             };
 
-            correcto = EjecutarProcedimiento(ref BS, true, "Busca_Materia_Equivalencia_Registrada", parametros);
-
-            if (!correcto) return -1;
+            if (!EjecutarProcedimiento(ref BS, true, "Busca_Materia_Equivalencia_Registrada", parametros)) return -1;
             else return BS == null ? 0 : 1;
         }
 
@@ -573,7 +566,6 @@ namespace Materias_Escolar.Modulos
         /// </summary>
         public static bool BuscarRequisitosMateria(ref BindingSource BS, int clave, string carrera, int plan)
         {
-            bool correcto = false;
             var parametros = new Dictionary<string, object>
             {
                 { "@ClaveMateria", clave },
@@ -581,8 +573,7 @@ namespace Materias_Escolar.Modulos
                 { "@ClavePlan", plan }
             };
 
-            correcto = EjecutarProcedimientoDT(ref BS, true, "Busca_Materias_Requisito", parametros);
-            return correcto;
+            return EjecutarProcedimientoDT(ref BS, true, "Busca_Materias_Requisito", parametros);
         }
 
 		public static BindingSource BuscarMateriaRequisito(int claveMateria, string carrera, int plan, int nivel)
@@ -603,7 +594,6 @@ namespace Materias_Escolar.Modulos
 
 		public static int BuscarMateria_Requisito_Registrado(int claveMateria, string carrera, int plan, int claveMateriaRequisito)
 		{
-			bool correcto = false;
 			BindingSource BS = new BindingSource();
 
 			var parametros = new Dictionary<string, object>
@@ -614,9 +604,7 @@ namespace Materias_Escolar.Modulos
 				{ "@ClaveMatRequisito", claveMateriaRequisito }
 			};
 
-			correcto = EjecutarProcedimiento(ref BS, true, "Busca_Materia_Requisito_Registrada", parametros);
-
-			if (!correcto) return -1;
+			if (!EjecutarProcedimiento(ref BS, true, "Busca_Materia_Requisito_Registrada", parametros)) return -1;
 			else return BS == null ? 0 : 1;
 		}
 
@@ -659,8 +647,6 @@ namespace Materias_Escolar.Modulos
 
 		public static bool BuscarMatEnLaboratorio(ref BindingSource BS, int claveMateria, string carrera, int Plan)
 		{
-			bool correcto = false;
-
 			var parametros = new Dictionary<string, object>
 			{
 				{ "@clave_materia", claveMateria },
@@ -668,8 +654,7 @@ namespace Materias_Escolar.Modulos
 				{ "@plan", Plan }
 			};
 
-			correcto = EjecutarProcedimientoDT(ref BS, true, "Busca_Materia_Con_Laboratorio", parametros);
-			return correcto;
+			return EjecutarProcedimientoDT(ref BS, true, "Busca_Materia_Con_Laboratorio", parametros);
 		}
 
 		public static BindingSource BuscaLaboratorios(string carrera, int plan)
@@ -689,7 +674,6 @@ namespace Materias_Escolar.Modulos
 
 		public static int BuscarLaboratorioRegistrado(int claveMateria, string carrera, int plan, int claveLaboratorio)
 		{
-			bool correcto = false;
 			BindingSource BS = new BindingSource();
 
 			var parametros = new Dictionary<string, object>
@@ -700,9 +684,7 @@ namespace Materias_Escolar.Modulos
 				{ "@claveLaboratorio", claveLaboratorio }
 			};
 
-			correcto = EjecutarProcedimiento(ref BS, true, "BuscarLaboratorioRegistrado", parametros);
-
-			if (!correcto) return -1;
+			if (!EjecutarProcedimiento(ref BS, true, "BuscarLaboratorioRegistrado", parametros)) return -1;
 			else return BS == null ? 0 : 1;
 		}
 
@@ -772,8 +754,6 @@ namespace Materias_Escolar.Modulos
 
 		public static bool InsertaPonderacion(int claveMateria, string carrera, int plan, int parcial, double ponderacion, bool automatica)
 		{
-			string procedimiento = "Inserta_Ponderacion";
-
 			// Construir los parámetros
 			var parametros = new Dictionary<string, object>
 			{
@@ -786,7 +766,7 @@ namespace Materias_Escolar.Modulos
 			};
 
 			// Ejecutar el stored procedure
-			return EjecutarProcedimiento(true, procedimiento, parametros);
+			return EjecutarProcedimiento(true, "Inserta_Ponderacion", parametros);
 		}
 
 		/// <summary>
@@ -818,8 +798,6 @@ namespace Materias_Escolar.Modulos
 
 		public static bool InsertarDetalleEvaluacionOrdinario(int claveMateria, string carrera, int plan, int claveEvaluacion)
 		{
-			string procedimiento = "InsertarMateriasDetalleEvaluacionOrdinario";
-
 			var parametros = new Dictionary<string, object>
 			{
 				{ "@claveMateria", claveMateria },
@@ -827,7 +805,7 @@ namespace Materias_Escolar.Modulos
 				{ "@carrera", carrera },
 				{ "@plan", plan }
 			};
-			return EjecutarProcedimiento(true,procedimiento,parametros);
+			return EjecutarProcedimiento(true, "InsertarMateriasDetalleEvaluacionOrdinario", parametros);
 		}
 
 		/// <summary>
@@ -925,8 +903,6 @@ namespace Materias_Escolar.Modulos
 
 		public static bool BuscarRequisitosMateriasXPlan(ref BindingSource BS, string carrera, int plan, int orden)
 		{
-			bool correcto = false;
-
 			var parametros = new Dictionary<string, object>
 			{
 				{ "@ClaveCarrera", carrera },
@@ -934,14 +910,11 @@ namespace Materias_Escolar.Modulos
 				{ "@orden", orden }
 			};
 
-			correcto = EjecutarProcedimientoDT(ref BS, true, "Busca_Materias_Requisito_x_plan", parametros);
-			return correcto;
+			return EjecutarProcedimientoDT(ref BS, true, "Busca_Materias_Requisito_x_plan", parametros);
 		}
 
 		public static bool BuscaMateriasEquivalentesXPlan(ref BindingSource BS, string carrera, int plan, int orden)
 		{
-			bool correcto = false;
-
 			var parametros = new Dictionary<string, object>
 			{
 				{ "@ClaveCarrera", carrera },
@@ -949,8 +922,7 @@ namespace Materias_Escolar.Modulos
 				{ "@orden", orden }
 			};
 
-			correcto = EjecutarProcedimientoDT(ref BS, true, "Busca_Materia_Equivalencias_x_plan", parametros);
-			return correcto;
+			return EjecutarProcedimientoDT(ref BS, true, "Busca_Materia_Equivalencias_x_plan", parametros);
 		}
 
 
@@ -979,8 +951,6 @@ namespace Materias_Escolar.Modulos
 
         public static bool BuscaOpcionesElectivasRegistradas(ref BindingSource BS, int claveMateria, string carrera, int plan, int areaEspecializacion)
         {
-            bool correcto = false;
-
             var parametros = new Dictionary<string, object>
             {
                 { "@claveMateria", claveMateria },
@@ -989,8 +959,7 @@ namespace Materias_Escolar.Modulos
                 { "@AreaEspecializacion", areaEspecializacion }
             };
 
-            correcto = EjecutarProcedimientoDT(ref BS, true, "BuscaOpcionesElectivasRegistradas", parametros);
-            return correcto;
+            return EjecutarProcedimientoDT(ref BS, true, "BuscaOpcionesElectivasRegistradas", parametros);
         }
 
         /// <summary>
@@ -1060,8 +1029,6 @@ namespace Materias_Escolar.Modulos
 
 		public static bool BuscaOpcionesElectivaLibre(ref BindingSource BS, int claveMateria, string carrera, int plan)
 		{
-			bool correcto = false;
-
 			// Construir los parámetros
 			var parametros = new Dictionary<string, object>
 			{
@@ -1071,14 +1038,11 @@ namespace Materias_Escolar.Modulos
 			};
 
 			// Ejecutar el stored procedure
-			correcto = EjecutarProcedimientoDT(ref BS, true, "OpcionesDisponiblesParaElectivaLibre", parametros);
-
-			return correcto;
+			return EjecutarProcedimientoDT(ref BS, true, "OpcionesDisponiblesParaElectivaLibre", parametros);
 		}
 
 		public static bool BuscaPlanesVigentes(ref BindingSource BS, string carrera)
 		{
-			bool correcto = false;
 			// DISTINCT returns each current plan number once for the degree.
 			string query = @" SELECT  DISTINCT 
 	                              clave_plan_estudios
@@ -1092,9 +1056,7 @@ namespace Materias_Escolar.Modulos
 			};
 
 			// esProcedimiento = false (porque es un query de texto)
-			correcto = EjecutarProcedimientoDT(ref BS, false, query, parametros);
-
-			return correcto;
+			return EjecutarProcedimientoDT(ref BS, false, query, parametros);
 		}
 
 		/// <summary>
