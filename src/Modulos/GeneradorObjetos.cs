@@ -18,16 +18,14 @@ namespace Materias_Escolar.Modulos
             DataRow fila = drv.Row;
 
             // Percentages are read as double with 0 meaning null, as GenerarTiposEvaluacion does.
-            TipoEvaluacionOrdinario tpo = new TipoEvaluacionOrdinario(
-                ValidarContenido(fila, "clave",                     Convert.ToInt32(-1)),
+            return new TipoEvaluacionOrdinario(
+                ValidarContenido(fila, "clave",                     -1),
                 ValidarContenido(fila, "descripcion",               ""),
                 ValidarContenido(fila, "porcentajeOrdinario",       Convert.ToDouble(0)),
                 ValidarContenido(fila, "porcentajeParciales",       Convert.ToDouble(0)),
                 ValidarContenido(fila, "porcentajeLaboratorio",     Convert.ToDouble(0)),
                 ValidarContenido(fila, "porcentajeTrabajo",         Convert.ToDouble(0)),
                 ValidarContenido(fila, "porcentajeProyecto",        Convert.ToDouble(0)));
-
-            return tpo;
         }
 
         /// <summary>
@@ -38,22 +36,21 @@ namespace Materias_Escolar.Modulos
         {
             DataRowView drv = (DataRowView)BSMateria.Current;
             DataRow fila = drv.Row;
-            Materia Materia = new Materia(
-                ValidarContenido(fila, "Clave_materia",                     Convert.ToInt32(-1)),
-                ValidarContenido(fila, "clave_habitat",                     Convert.ToString("")),
-                ValidarContenido(fila, "nombre",                            Convert.ToString("")),
-                ValidarContenido(fila, "Nombre_Materia_Constancias",        Convert.ToString("")),
-                ValidarContenido(fila, "materia_comun",                     Convert.ToBoolean(false)),
+            return new Materia(
+                ValidarContenido(fila, "Clave_materia",                     -1),
+                ValidarContenido(fila, "clave_habitat",                     ""),
+                ValidarContenido(fila, "nombre",                            ""),
+                ValidarContenido(fila, "Nombre_Materia_Constancias",        ""),
+                ValidarContenido(fila, "materia_comun",                     false),
                 ValidarContenido(fila, "duracion_examen",                   Convert.ToInt16(-1)),
-                new Horas(ValidarContenido(fila, "horas_por_semana",        Convert.ToInt32(-1)),
-                          ValidarContenido(fila, "horas_teoria",            Convert.ToInt32(-1)),
-                          ValidarContenido(fila, "horas_practica",          Convert.ToInt32(-1))),
-                new Area         (ValidarContenido(fila, "clave_area",          Convert.ToInt32(-1)), ValidarContenido(fila, "NombreArea", Convert.ToString(""))),
-                new Departamento (ValidarContenido(fila, "clave_departamento",  Convert.ToInt32(-1)), ValidarContenido(fila, "NombreDepto", Convert.ToString(""))),
-                new Aula         (ValidarContenido(fila, "tipo_aula",           Convert.ToInt32(-1)), ValidarContenido(fila, "DescripcionAula", Convert.ToString(""))),
-                ValidarContenido(fila, "clave_clasificacion",               Convert.ToString("")),
-                ValidarContenido(fila, "clave_entidad",                     Convert.ToString("")));
-            return Materia;
+                new Horas(ValidarContenido(fila, "horas_por_semana",        -1),
+                          ValidarContenido(fila, "horas_teoria",            -1),
+                          ValidarContenido(fila, "horas_practica",          -1)),
+                new Area         (ValidarContenido(fila, "clave_area",          -1), ValidarContenido(fila, "NombreArea", "")),
+                new Departamento (ValidarContenido(fila, "clave_departamento",  -1), ValidarContenido(fila, "NombreDepto", "")),
+                new Aula         (ValidarContenido(fila, "tipo_aula",           -1), ValidarContenido(fila, "DescripcionAula", "")),
+                ValidarContenido(fila, "clave_clasificacion",               ""),
+                ValidarContenido(fila, "clave_entidad",                     ""));
         }
 
         /// <summary>
@@ -68,21 +65,21 @@ namespace Materias_Escolar.Modulos
             foreach (DataRow fila in DT.Rows)
             {
                 Detalles datosMateria = new Detalles(
-                    new Tipologia(ValidarContenido(fila, "clave_tipologia",             Convert.ToInt32(-1)), ValidarContenido(fila, "NombreTipologia", Convert.ToString(""))),
-                    new Carrera(ValidarContenido(fila, "clave_carrera",                 Convert.ToString("-1")), ValidarContenido(fila, "NombreCarrera", Convert.ToString(""))),
-                    ValidarContenido(fila, "clave_plan_estudios",                       Convert.ToInt32(-1)),
+                    new Tipologia(ValidarContenido(fila, "clave_tipologia",             -1), ValidarContenido(fila, "NombreTipologia", "")),
+                    new Carrera(ValidarContenido(fila, "clave_carrera",                 "-1"), ValidarContenido(fila, "NombreCarrera", "")),
+                    ValidarContenido(fila, "clave_plan_estudios",                       -1),
                     ValidarContenido(fila, "nivel",                                     Convert.ToInt16(-1)),
                     ValidarContenido(fila, "creditos",                                  Convert.ToInt16(-1)),
-                    new Tipo(ValidarContenido(fila, "clave_tipo",                       Convert.ToInt32(-1)), ValidarContenido(fila, "nombreTipo", Convert.ToString(""))),
-                    new Examenes(ValidarContenido(fila, "numero_examenes",              Convert.ToInt32(-1)), ValidarContenido(fila, "numero_parciales", Convert.ToInt32(-1)), ValidarContenido(fila, "acepta_literales", Convert.ToBoolean(false))),
-                    ValidarContenido(fila, "aplica_regularizacion",                     Convert.ToBoolean(false)),
-                    ValidarContenido(fila, "aplica_pasantia",                           Convert.ToBoolean(false)),
-                    ValidarContenido(fila, "seleccionar_libre",                         Convert.ToBoolean(false)),
-                    ValidarContenido(fila, "PosicionMapa",                              Convert.ToInt32(-1)), 
-                    new AreaEspecializacion(ValidarContenido(fila, "Clave_Area_Especializacion",   Convert.ToInt32(-1)), ValidarContenido(fila, "NombreAreaEspecializacion", Convert.ToString(""))),
-                    ValidarContenido(fila, "Modular",                                   Convert.ToBoolean(false)),
-                    ValidarContenido(fila, "Imparticion_Anual",                         Convert.ToBoolean(false)),
-                    ValidarContenido(fila, "ponderacion_anual",                         Convert.ToBoolean(false)));
+                    new Tipo(ValidarContenido(fila, "clave_tipo",                       -1), ValidarContenido(fila, "nombreTipo", "")),
+                    new Examenes(ValidarContenido(fila, "numero_examenes",              -1), ValidarContenido(fila, "numero_parciales", -1), ValidarContenido(fila, "acepta_literales", false)),
+                    ValidarContenido(fila, "aplica_regularizacion",                     false),
+                    ValidarContenido(fila, "aplica_pasantia",                           false),
+                    ValidarContenido(fila, "seleccionar_libre",                         false),
+                    ValidarContenido(fila, "PosicionMapa",                              -1), 
+                    new AreaEspecializacion(ValidarContenido(fila, "Clave_Area_Especializacion",   -1), ValidarContenido(fila, "NombreAreaEspecializacion", "")),
+                    ValidarContenido(fila, "Modular",                                   false),
+                    ValidarContenido(fila, "Imparticion_Anual",                         false),
+                    ValidarContenido(fila, "ponderacion_anual",                         false));
                 detalles.Add(datosMateria);
             }
             materia.LDetalles = detalles;
@@ -99,8 +96,8 @@ namespace Materias_Escolar.Modulos
             DataTable DT = (DataTable)BS.DataSource;
             foreach (DataRow fila in DT.Rows)
             {
-                int clave               = ValidarContenido(fila, "clave",                   Convert.ToInt32(-1));
-                string descripcion      = ValidarContenido(fila, "descripcion",             Convert.ToString(""));
+                int clave               = ValidarContenido(fila, "clave",                   -1);
+                string descripcion      = ValidarContenido(fila, "descripcion",             "");
                 double ordinario        = ValidarContenido(fila, "porcentajeOrdinario",     Convert.ToDouble(0));
                 double parcial          = ValidarContenido(fila, "porcentajeParciales",     Convert.ToDouble(0));
                 double laboratorio      = ValidarContenido(fila, "porcentajeLaboratorio",   Convert.ToDouble(0));
