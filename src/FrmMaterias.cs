@@ -276,7 +276,7 @@ namespace Materias_Escolar
         // si la materia tiene algún plan de estudios entonces recarga toda la información de la materia 
         private BindingSource BuscarInformacionPlanesMateria(Objetos.Materia materia)
         {
-            BindingSource planEstudios = Modulos.ConsultasSQL.CargaMateriaPlan(Convert.ToInt32(materia.Clave));
+            BindingSource planEstudios = Modulos.ConsultasSQL.CargaMateriaPlan(materia.Clave);
             if (planEstudios != null) Modulos.GeneradorObjetos.GenerarObjetoDatosPlan(planEstudios, materia);
             // A null result means the subject has no plan, and ResultadosBusqueda then offers to
             // assign one.
@@ -408,8 +408,7 @@ namespace Materias_Escolar
             string carrera = filaSeleccionada.Cells["clave_carrera"].Value.ToString();
             int plan = Convert.ToInt32(filaSeleccionada.Cells["clave_plan_estudios"].Value);
             int areaEspecializacion = Convert.ToInt32(filaSeleccionada.Cells["Clave_Area_Especializacion"].Value);
-            int indice = materia.LDetalles.FindIndex(d => d.Carrera.Clave == carrera && d.Plan == plan && d.AreaEspecializacion.Clave == areaEspecializacion);
-            return indice;
+            return materia.LDetalles.FindIndex(d => d.Carrera.Clave == carrera && d.Plan == plan && d.AreaEspecializacion.Clave == areaEspecializacion);
         }
 
         // Verifica si una materia con laboratorio tiene uno asignado y ofrece agregarlo
@@ -517,7 +516,7 @@ namespace Materias_Escolar
             // Combo values are "0" or "1" strings. "1" goes to 1 and then to true, the reverse of
             // the Convert.ToInt32(bool).ToString() used when the fields are shown. Non-numeric
             // text in a box throws, and BtnGuardar_Click reports that as a generic error.
-            Objetos.Materia materia = new Objetos.Materia(
+            return new Objetos.Materia(
                     Convert.ToInt32(txtClaveMateria.Text), txtClaveHabitat.Text, txtNombreMateria.Text, txtNombreMatCertificado.Text,
                     Convert.ToBoolean(Convert.ToInt32(cboMateriaComun.SelectedValue)), short.Parse(txtDuracionExamen.Text),
                     new Objetos.Horas(Convert.ToInt32(txtHorasSemana.Text), Convert.ToInt32(txtHorasTeoria.Text), Convert.ToInt32(txtHorasPractica.Text)),
@@ -526,13 +525,12 @@ namespace Materias_Escolar
                     new Objetos.Aula(Convert.ToInt32(cboTipoAula.SelectedValue), cboTipoAula.Text),
                     cboClasificacion.SelectedValue.ToString(), txtClaveEntidad.Text
                 );
-            return materia;
         }
 
         // Genera un objeto Detalles a partir de los datos de la materia en el formulario de plan de estudios
         private Objetos.Detalles GeneraDatosPlan()
         {
-            Objetos.Detalles detalles = new Objetos.Detalles(
+            return new Objetos.Detalles(
                     new Objetos.Tipologia(Convert.ToInt32(cboTipologia.SelectedValue), cboTipologia.Text),
                     new Objetos.Carrera(cboCarrera.SelectedValue.ToString(), cboCarrera.Text),
                     Convert.ToInt32(cboPlanEstudios.SelectedValue), short.Parse(txtNivel.Text), short.Parse(txtCreditos.Text),
@@ -546,7 +544,6 @@ namespace Materias_Escolar
                     Convert.ToBoolean(Convert.ToInt32(cboModular.SelectedValue)),
                     checkBoxImparticionA.Checked, checkPonderacionA.Checked
                 );
-            return detalles;
         }
 
         // Busca los botones que correspondan y los envia al metodo que habilita o deshabilita
