@@ -61,10 +61,10 @@ namespace Materias_Escolar.Tests
                        VALUES (@p0, @p1, 0, 0, 2, 5, 2, 3, 0, 0, 1, 1, 10, 'A1', 'H1', LOWER(@p1), 1, 0, 0, 0, 'E1')", clave, nombre);
         }
 
-        public static void Plan(int clave, string carrera, int plan, int tipo, int nivel = 1, int parciales = 3, int area = 0)
+        public static void Plan(int clave, string carrera, int plan, Modulos.TIPOSMATERIAS tipo, int nivel = 1, int parciales = 3, int area = 0)
         {
             Ejecutar(@"INSERT INTO MateriasxPlanEstudio VALUES (@p0, @p1, @p2, 1, @p4, 'H1', @p3, 1, 8, @p6, 0, 0, 1, @p5, 0, 1, 0, 0, 0)",
-                     clave, carrera, plan, tipo, nivel, parciales, area);
+                     clave, carrera, plan, (int)tipo, nivel, parciales, area);
         }
 
         public static T Control<T>(object formulario, string nombre) where T : class

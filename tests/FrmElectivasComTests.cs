@@ -2,22 +2,23 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Materias_Escolar.Modulos.TIPOSMATERIAS;
 using static Materias_Escolar.Tests.Apoyo;
 
 namespace Materias_Escolar.Tests
 {
     public class FrmElectivasComTests
     {
-        // Electiva (tipo 4 o 7) en ECO 2020 con dos materias opción (tipo 5): clave + 1 y clave + 2
-        private static void Electiva(int clave, int tipo, int area = 0)
+        // Electiva complementaria o de profundización en ECO 2020 con dos materias opción: clave + 1 y clave + 2
+        private static void Electiva(int clave, Modulos.TIPOSMATERIAS tipo, int area = 0)
         {
             Materia(clave, "Electiva " + clave);
             Ejecutar("INSERT IGNORE INTO Carreras VALUES ('ECO', 'Economía'); INSERT IGNORE INTO PlanesEstudios VALUES ('ECO', 2020, 1)");
             Plan(clave, "ECO", 2020, tipo, area: area);
             Materia(clave + 1, "Opción A " + clave);
-            Plan(clave + 1, "ECO", 2020, 5);
+            Plan(clave + 1, "ECO", 2020, ELECTIVA_COMPLEMENTARIA_OPCION);
             Materia(clave + 2, "Opción B " + clave);
-            Plan(clave + 2, "ECO", 2020, 5);
+            Plan(clave + 2, "ECO", 2020, ELECTIVA_COMPLEMENTARIA_OPCION);
         }
 
         private static void Registrar(int electiva, int opcion, int area = 0)
@@ -63,9 +64,9 @@ namespace Materias_Escolar.Tests
         [Fact]
         public void AgregarDosOpcionesYVerlasListadas()
         {
-            Electiva(1400, 4, area: 1);
+            Electiva(1400, ELECTIVA_COMPLEMENTARIA, area: 1);
             Materia(1403, "Obligatoria 1403");
-            Plan(1403, "ECO", 2020, 1);
+            Plan(1403, "ECO", 2020, OBLIGATORIA);
             Registrar(1400, 1402, area: 0);
             EnOpciones(1400, f =>
             {
@@ -91,7 +92,7 @@ namespace Materias_Escolar.Tests
         [Fact]
         public void OpcionRegistradaNoSeAgregaDosVeces()
         {
-            Electiva(1410, 7);
+            Electiva(1410, ELECTIVA_PROFUNDIZACIÓN);
             Registrar(1410, 1411);
             EnOpciones(1410, f =>
             {
@@ -105,7 +106,7 @@ namespace Materias_Escolar.Tests
         [Fact]
         public void DesactivarOpcionSeGuarda()
         {
-            Electiva(1420, 4);
+            Electiva(1420, ELECTIVA_COMPLEMENTARIA);
             Registrar(1420, 1421);
             Registrar(1420, 1422);
             EnOpciones(1420, f =>
@@ -122,7 +123,7 @@ namespace Materias_Escolar.Tests
         [Fact]
         public void EliminarOpcion()
         {
-            Electiva(1430, 4);
+            Electiva(1430, ELECTIVA_COMPLEMENTARIA);
             Registrar(1430, 1431);
             Registrar(1430, 1432);
             EnOpciones(1430, f =>

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static Materias_Escolar.Modulos.TIPOSMATERIAS;
 using static Materias_Escolar.Tests.Apoyo;
 
 namespace Materias_Escolar.Tests
@@ -17,11 +18,11 @@ namespace Materias_Escolar.Tests
             Ejecutar(@"INSERT IGNORE INTO Carreras VALUES ('ELI', 'Electivas libres');
                        INSERT IGNORE INTO PlanesEstudios VALUES ('ELI', 2010, 0), ('ELI', @p0, 1)", planVigente);
             Materia(electiva, "Electiva libre " + electiva);
-            Plan(electiva, "ELI", 2010, 6);
+            Plan(electiva, "ELI", 2010, ELECTIVA_LIBRE);
             Materia(opcion1, "Opción " + opcion1);
-            Plan(opcion1, "ELI", planVigente, 1);
+            Plan(opcion1, "ELI", planVigente, OBLIGATORIA);
             Materia(opcion2, "Opción " + opcion2);
-            Plan(opcion2, "ELI", planVigente, 1);
+            Plan(opcion2, "ELI", planVigente, OBLIGATORIA);
         }
 
         private static List<int> Claves(DataGridView tabla, string columna)

@@ -2,6 +2,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Materias_Escolar.Modulos.TIPOSMATERIAS;
 using static Materias_Escolar.Tests.Apoyo;
 
 namespace Materias_Escolar.Tests
@@ -15,8 +16,8 @@ namespace Materias_Escolar.Tests
             Materia(clave + 1, "Cálculo II " + clave);
             Ejecutar(@"INSERT IGNORE INTO Carreras VALUES ('EQV', 'Ingeniería de equivalencias');
                        INSERT IGNORE INTO PlanesEstudios VALUES ('EQV', 2010, 0), ('EQV', 2020, 1)");
-            Plan(clave, "EQV", 2020, 1);
-            Plan(clave + 1, "EQV", 2010, 1);
+            Plan(clave, "EQV", 2020, OBLIGATORIA);
+            Plan(clave + 1, "EQV", 2010, OBLIGATORIA);
         }
 
         private static void Registrar(int clave, int equivalente, bool incluyente)
@@ -116,7 +117,7 @@ namespace Materias_Escolar.Tests
         {
             Datos(1030);
             Materia(1032, "Cálculo III 1030");
-            Plan(1032, "EQV", 2010, 1);
+            Plan(1032, "EQV", 2010, OBLIGATORIA);
             Registrar(1030, 1031, false);
             Registrar(1030, 1032, true);
             using (var frm = AbrirMaterias())

@@ -1,14 +1,13 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
+using static Materias_Escolar.Modulos.TIPOSMATERIAS;
 using static Materias_Escolar.Tests.Apoyo;
 
 namespace Materias_Escolar.Tests
 {
     public class FrmLaboratoriosTests
     {
-        private const int CON_LABORATORIO = 9;
-
         // Materia de teoría con laboratorio y un laboratorio libre en la carrera LAB; cada prueba con su plan
         private static void MateriaConLaboratorio(int teoria, int laboratorio, int plan)
         {
@@ -16,9 +15,9 @@ namespace Materias_Escolar.Tests
             Ejecutar(@"INSERT IGNORE INTO Carreras VALUES ('LAB', 'Ingeniería de laboratorios');
                        INSERT IGNORE INTO PlanesEstudios VALUES ('LAB', 2020, 1), ('LAB', 2021, 1), ('LAB', 2022, 1), ('LAB', 2023, 1);");
             Materia(teoria, "Química " + teoria);
-            Plan(teoria, "LAB", plan, CON_LABORATORIO);
+            Plan(teoria, "LAB", plan, OBLIGATORIA_CON_LABORATORIO);
             Materia(laboratorio, "Laboratorio " + laboratorio);
-            Plan(laboratorio, "LAB", plan, 1);
+            Plan(laboratorio, "LAB", plan, OBLIGATORIA);
         }
 
         private static long Vinculos(int teoria, int laboratorio, int plan)
@@ -32,10 +31,10 @@ namespace Materias_Escolar.Tests
         {
             MateriaConLaboratorio(1201, 1202, 2020);
             Materia(1203, "Laboratorio ocupado");
-            Plan(1203, "LAB", 2020, 1);
+            Plan(1203, "LAB", 2020, OBLIGATORIA);
             Ejecutar("INSERT INTO MateriasDetalleLaboratorio VALUES (1204, 1203, 'LAB', 2020)");
             Materia(1205, "Laboratorio de otro plan");
-            Plan(1205, "LAB", 2021, 1);
+            Plan(1205, "LAB", 2021, OBLIGATORIA);
             using (var frm = AbrirMaterias())
             {
                 Assert.Equal(new[] { "ASIGNAR LABORATORIO" }, Buscar(frm, "1201"));

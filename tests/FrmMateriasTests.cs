@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
+using static Materias_Escolar.Modulos.TIPOSMATERIAS;
 using static Materias_Escolar.Tests.Apoyo;
 
 namespace Materias_Escolar.Tests
@@ -28,7 +29,7 @@ namespace Materias_Escolar.Tests
         public void BuscaMateriaPorClaveYPorNombre()
         {
             Materia(101, "Álgebra lineal");
-            Plan(101, "ISC", 2020, 1);
+            Plan(101, "ISC", 2020, OBLIGATORIA);
             using (var frm = AbrirMaterias())
             {
                 Assert.Empty(Buscar(frm, "101"));
@@ -48,8 +49,8 @@ namespace Materias_Escolar.Tests
         public void SeleccionarOtroPlanMuestraSusDatos()
         {
             Materia(102, "Programación");
-            Plan(102, "ISC", 2010, 1, nivel: 1);
-            Plan(102, "ISC", 2020, 2, nivel: 5);
+            Plan(102, "ISC", 2010, OBLIGATORIA, nivel: 1);
+            Plan(102, "ISC", 2020, OPTATIVA, nivel: 5);
             using (var frm = AbrirMaterias())
             {
                 Buscar(frm, "102");
@@ -104,7 +105,7 @@ namespace Materias_Escolar.Tests
         public void ModificarMateria()
         {
             Materia(301, "Física");
-            Plan(301, "ISC", 2020, 1);
+            Plan(301, "ISC", 2020, OBLIGATORIA);
             using (var frm = AbrirMaterias())
             {
                 Buscar(frm, "301");
@@ -163,7 +164,7 @@ namespace Materias_Escolar.Tests
         public void ModificarPlan()
         {
             Materia(501, "Bases de datos");
-            Plan(501, "ISC", 2020, 1);
+            Plan(501, "ISC", 2020, OBLIGATORIA);
             using (var frm = AbrirMaterias())
             {
                 Buscar(frm, "501");
@@ -186,7 +187,7 @@ namespace Materias_Escolar.Tests
         public void CancelarEdicionRestauraLosDatos()
         {
             Materia(601, "Química");
-            Plan(601, "ISC", 2020, 1);
+            Plan(601, "ISC", 2020, OBLIGATORIA);
             using (var frm = AbrirMaterias())
             {
                 Buscar(frm, "601");
@@ -208,7 +209,7 @@ namespace Materias_Escolar.Tests
         public void LimpiarFormulario()
         {
             Materia(701, "Biología");
-            Plan(701, "ISC", 2020, 1);
+            Plan(701, "ISC", 2020, OBLIGATORIA);
             using (var frm = AbrirMaterias())
             {
                 Buscar(frm, "701");

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static Materias_Escolar.Modulos.TIPOSMATERIAS;
 using static Materias_Escolar.Tests.Apoyo;
 
 namespace Materias_Escolar.Tests
@@ -16,7 +17,7 @@ namespace Materias_Escolar.Tests
                        INSERT IGNORE INTO PlanesEstudios VALUES ('PON', 2021, 1);
                        INSERT IGNORE INTO TiposEvaluacionOrdinario VALUES (1300, 'Parciales y ordinario', 40, 60, 0, 0, 0),
                                                                          (1301, 'Con laboratorio', 37.5, 42.5, 20, 0, 0);");
-            Plan(clave, "PON", 2021, 1, parciales: 3);
+            Plan(clave, "PON", 2021, OBLIGATORIA, parciales: 3);
         }
 
         private static DataGridView Parciales(FrmPonderacion f) => Control<DataGridView>(f, "dgvParciales");

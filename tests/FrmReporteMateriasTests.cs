@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Materias_Escolar.Modulos;
 using Xunit;
+using static Materias_Escolar.Modulos.TIPOSMATERIAS;
 using static Materias_Escolar.Tests.Apoyo;
 
 namespace Materias_Escolar.Tests
@@ -19,9 +20,9 @@ namespace Materias_Escolar.Tests
             Materia(1601, "Zoología");
             Materia(1602, "Álgebra");
             Materia(1603, "Mecánica");
-            Plan(1601, "REP", 2024, 1);
-            Plan(1602, "REP", 2024, 2);
-            Plan(1603, "REP", 2019, 1);
+            Plan(1601, "REP", 2024, OBLIGATORIA);
+            Plan(1602, "REP", 2024, OPTATIVA);
+            Plan(1603, "REP", 2019, OBLIGATORIA);
             Ejecutar(@"INSERT INTO MateriasIncompatibles (clave_materia, clave_carrera, clave_plan_estudios, clave_materia_requisito, estatus)
                        VALUES (1601, 'REP', 2024, 1603, 'A'), (1602, 'REP', 2024, 1603, 'A'), (1603, 'REP', 2019, 1601, 'A');
                        INSERT INTO MateriasRevalidaciones (clave_materia, clave_carrera, clave_materia_revalidada, clave_plan_estudios, incluyente)

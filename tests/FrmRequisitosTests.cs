@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
+using static Materias_Escolar.Modulos.TIPOSMATERIAS;
 using static Materias_Escolar.Tests.Apoyo;
 
 namespace Materias_Escolar.Tests
@@ -13,11 +14,11 @@ namespace Materias_Escolar.Tests
             Ejecutar(@"INSERT IGNORE INTO Carreras VALUES ('REQ', 'Carrera de requisitos');
                        INSERT IGNORE INTO PlanesEstudios VALUES ('REQ', @p0, 1);", plan);
             Materia(clave, "Materia " + clave);
-            Plan(clave, "REQ", plan, 1, nivel: 3);
+            Plan(clave, "REQ", plan, OBLIGATORIA, nivel: 3);
             for (int i = 1; i <= 2; i++)
             {
                 Materia(clave + i, "Anterior " + (clave + i));
-                Plan(clave + i, "REQ", plan, 1, nivel: i);
+                Plan(clave + i, "REQ", plan, OBLIGATORIA, nivel: i);
             }
         }
 
@@ -37,7 +38,7 @@ namespace Materias_Escolar.Tests
         {
             Datos(1100, 2020);
             Materia(1103, "Mismo nivel");
-            Plan(1103, "REQ", 2020, 1, nivel: 3);
+            Plan(1103, "REQ", 2020, OBLIGATORIA, nivel: 3);
             using (var frm = AbrirMaterias())
             {
                 Buscar(frm, "1100");
